@@ -10,18 +10,6 @@ namespace BRARETIA.HotSOSConnector.HotSosSoapService {
         public MTechAPIClient() {
         }
         
-        public MTechAPIClient(string endpointConfigurationName) : 
-                base(endpointConfigurationName) {
-        }
-        
-        public MTechAPIClient(string endpointConfigurationName, string remoteAddress) : 
-                base(endpointConfigurationName, remoteAddress) {
-        }
-        
-        public MTechAPIClient(string endpointConfigurationName, System.ServiceModel.EndpointAddress remoteAddress) : 
-                base(endpointConfigurationName, remoteAddress) {
-        }
-        
         public MTechAPIClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 
                 base(binding, remoteAddress) {
         }

@@ -8,7 +8,6 @@ namespace BRARETIA.HotSOSConnector.Processors
     using Mongoose.Common;
     using Mongoose.Ews.Server.Data;
     using SxL.Common;
-    using BRARETIA.HotSOSConnector.Helpers;
     using BRARETIA.HotSOSConnector.HotSosSoapService;
     using Objects;
 

@@ -1,0 +1,15 @@
+using Ews.Common;
+using Ews.Server.Contract;
+using Mongoose.Ews.Server;
+using System.IO.Ports;
+using System.ServiceModel;
+
+namespace BRARETIA.HotSOSConnector.EwsServer
+{
+    public class CustomEwsServiceHost : MongooseEwsServiceHost
+    {
+        public CustomEwsServiceHost() : base(typeof(CustomDataExchange))
+        { 
+        }
+    }
+}
