@@ -91,7 +91,7 @@ namespace BRARETIA.HotSOSConnector.Processors
                     };
                     prompts.Add(promptInfo);
                      Logger.LogError(LogCategory.Processor, ex);
-                    if (ex.InnerException?.ToString().Contains("Unable to connect to the remote server") == true)
+                    if ((ex.InnerException as System.Net.Http.HttpRequestException)?.HttpRequestError == System.Net.Http.HttpRequestError.ConnectionError)
                     {
                         SetAlarm(DataAdapter,true);
                         var promptUpdateError = new Prompt
