@@ -54,8 +54,6 @@ namespace Mongoose.Ews.Server.Data
         internal readonly List<EwsAlarmItem> Alarms = new List<EwsAlarmItem>();
         internal readonly List<EwsAlarmEventType> EventTypes = new List<EwsAlarmEventType>();
 
-        public string Name { get; internal set; }
-        public string Address { get; internal set; }
         internal string UserName { get; set; }
         internal string Password { get; set; }
         internal string AssemblyFile { get; set; }
@@ -108,8 +106,7 @@ namespace Mongoose.Ews.Server.Data
                     throw new ApplicationException("An EWS server named " + serverName + " exists already");
                 var server = new EwsServer
                 {
-                    Name = serverName, Address = address, UserName = userName, Password = password,
-                    AssemblyFile = assemblyFile, ServiceHostTypeName = serviceHostTypeName
+                    UserName = userName, Password = password, AssemblyFile = assemblyFile, ServiceHostTypeName = serviceHostTypeName
                 };
                 EwsServer.Servers.Add(serverName, server);
                 return new EwsServerDataAdapter(server);
