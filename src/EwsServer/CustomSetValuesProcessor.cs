@@ -21,7 +21,7 @@ namespace BRARETIA.HotSOSConnector.EwsServer
             var settings = ProcessorValueSource.Items.FirstOrDefault(x => x.Key == "HotSos");
             var serializer = new JavaScriptSerializer();
             // The room list is held as JSON in the processor settings entry keyed "HotSos".
-            var curRooms = string.IsNullOrEmpty(settings.Value) ? null : serializer.Deserialize<RoomObjects>(settings.Value);
+            var curRooms = string.IsNullOrEmpty(settings?.Value) ? null : serializer.Deserialize<RoomObjects>(settings.Value);
             var curValue = DataAdapter.ValueItems.FirstOrDefault(x => x.AlternateId == item.Id);
             var valueParent = DataAdapter.ContainerItems.FirstOrDefault(x => x.AlternateId == curValue.Parent.AlternateId);
             var roomParent = DataAdapter.ContainerItems.FirstOrDefault(x => x.AlternateId == valueParent.Parent.AlternateId);
@@ -46,6 +46,8 @@ namespace BRARETIA.HotSOSConnector.EwsServer
                     
             }
 
+            // With no stored room list there is nothing to record, and the write goes to the base processor.
+            if (curRooms == null) return base.SetValue(item);
             // Every room with a matching name is updated. The value is stored as its ToString()
             // text, and SetValuesProcessor later maps only the texts "0" and "1" to flags.
             foreach (var room in curRooms.Room)

@@ -52,9 +52,9 @@ namespace BRARETIA.HotSOSConnector.Methods
             var roomList = new RoomObjects();
             for (var i = 0; i < roomsArray.Length; i++)
             {
-                // Column 0 is the room id and column 1 the name; a row needs a third field,
-                // because a shorter row throws IndexOutOfRangeException here.
-                if (roomsArray[i][2] != null)
+                // Column 0 is the room id and column 1 the name; a row with fewer than three
+                // fields, such as a blank line, is skipped here and in the two checks below.
+                if (roomsArray[i].Length > 2)
                 {
                     var tRoom = new RoomPV();
                     tRoom.RoomID = roomsArray[i][0];
@@ -72,7 +72,7 @@ namespace BRARETIA.HotSOSConnector.Methods
                 var exists = false;
                 for (var i = 0; i < roomsArray.Length; i++)
                 {
-                    if (roomsArray[i][2] != null && roomsArray[i][0] == tRoom.RoomID)
+                    if (roomsArray[i].Length > 2 && roomsArray[i][0] == tRoom.RoomID)
                     {
                         exists = true;
                     }
@@ -92,7 +92,7 @@ namespace BRARETIA.HotSOSConnector.Methods
             var addRooms = new RoomObjects();
             for (var i = 0; i < roomsArray.Length; i++)
             {
-                if (roomsArray[i][2] != null)
+                if (roomsArray[i].Length > 2)
                 {
                     var roomId = roomsArray[i][0];
                     var exists = false;

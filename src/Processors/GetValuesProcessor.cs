@@ -100,6 +100,7 @@ namespace BRARETIA.HotSOSConnector.Processors
                             Severity = PromptSeverity.MayNotContinue
                         };
                         prompts.Add(promptUpdateError);
+                        client.Abort();
                         return prompts;
                     }
                     continue;
@@ -107,6 +108,7 @@ namespace BRARETIA.HotSOSConnector.Processors
                 UpdateRoom(DataAdapter, folderHotel, room, Room);
             }
             SetAlarm(DataAdapter, false);
+            client.Close();
             return prompts;
         }
         public static void SetAlarm(EwsServerDataAdapter adapter, bool state)

@@ -147,7 +147,9 @@ namespace BRARETIA.HotSOSConnector.Processors {
                         {
                             var testPrompt2 = new Prompt { Message = "Server Not setup, please run setup processor ", Severity = PromptSeverity.Warning };
                             prompts.Add(testPrompt2);
-                            // Returning here skips the remaining rooms and the final save.
+                            // Returning here skips the remaining rooms; the cleared strings are saved first.
+                            SaveRoomObjects(roomList);
+                            client.Close();
                             return prompts;
                         }
                         //folder for hotels
@@ -191,6 +193,7 @@ namespace BRARETIA.HotSOSConnector.Processors {
                             {
                                 var testPrompt3 = new Prompt { Message = "Server Not setup, please run setup processor ", Severity = PromptSeverity.Warning };
                                 prompts.Add(testPrompt3);
+                                client.Abort();
                                 return prompts;
                             }
                             //folder for hotels
@@ -211,6 +214,7 @@ namespace BRARETIA.HotSOSConnector.Processors {
 
             // Persists every cleared pending string, so handled requests are not sent again.
             SaveRoomObjects(roomList);
+            client.Close();
             return prompts;
         }
     }

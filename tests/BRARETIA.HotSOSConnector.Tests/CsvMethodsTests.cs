@@ -17,12 +17,6 @@ namespace BRARETIA.HotSOSConnector.Tests
         }
 
         [Fact]
-        public void AShortRowThrows()
-        {
-            Assert.Throws<IndexOutOfRangeException>(() => CsvMethods.ConvertArrayToRooms(new[] { new[] { "1", "101", "A" }, new[] { "2", "102" } }));
-        }
-
-        [Fact]
         public void RoomsAreCreatedAndDeletedByRoomId()
         {
             var current = new RoomObjects();

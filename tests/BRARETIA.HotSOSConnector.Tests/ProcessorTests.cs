@@ -14,7 +14,7 @@ namespace BRARETIA.HotSOSConnector.Tests
         public void SetupStoresTheSettingsAndBuildsTheRoomTree()
         {
             Assert.Empty(Setup(Csv("1,101,A", "2,102,A", "3,103,B")));
-            Assert.Empty(Setup(Csv("1,101,A", "3,103,B"), "https://localhost:2/soap"));
+            Assert.Empty(Setup(Csv("1,101,A", "2,102", "3,103,B", ""), "https://localhost:2/soap"));
 
             var credentials = Stored<Credentials>("HotSosCred");
             Assert.Equal(("https://localhost:2/soap", "api", "secret", "admin", "Admin!23", "7"),
@@ -44,6 +44,23 @@ namespace BRARETIA.HotSOSConnector.Tests
             Assert.Equal((null, null), (StoredRoom("102").DND, StoredRoom("102").ServiceType));
             Assert.Equal(true, Value("HotSOS/Hotel/101/DND"));
             Assert.Equal(12, Value("HotSOS/Hotel/101/ServiceOrder/TypeId"));
+        }
+
+        [Fact]
+        public void AWriteWithNoStoredRoomListStillReachesTheItem()
+        {
+            Setup(Csv("1,101,A"));
+            var store = new Mongoose.Process.ProcessorValueSource();
+            store.Items.Single(x => x.Key == "HotSos").Value = "";
+            store.Save();
+
+            Assert.True(Write("HotSOS/Hotel/101/DND", "1").Success);
+            store.Items.Clear();
+            store.Save();
+            Assert.True(Write("HotSOS/Hotel/101/GuestInRoom", "1").Success);
+
+            Assert.Equal((true, true), (Value("HotSOS/Hotel/101/DND"), Value("HotSOS/Hotel/101/GuestInRoom")));
+            Assert.Empty(new Mongoose.Process.ProcessorValueSource().Items);
         }
 
         [Fact]
