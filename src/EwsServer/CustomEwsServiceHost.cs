@@ -1,7 +1,6 @@
 using Ews.Common;
 using Ews.Server.Contract;
 using Mongoose.Ews.Server;
-using System.IO.Ports;
 using System.ServiceModel;
 
 namespace BRARETIA.HotSOSConnector.EwsServer
