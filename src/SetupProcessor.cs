@@ -64,10 +64,10 @@ namespace BRARETIA.HotSOSConnector
                 DataAdapter.StartServer();
             }
             var file = CsvMethods.GetCsvFile(CsvFileLocation);
-            var pRoomObjects = GetRoomObjects() ?? new RoomObjects();
-            var rDonotCreate = CsvMethods.CheckRoomsForDeletion(file, pRoomObjects);
-            var rCreate = CsvMethods.CheckRoomsForCreation(file, pRoomObjects);
-            var nRoomObjects = CsvMethods.ConvertArrayToRooms(file);
+            var currentRooms = GetRoomObjects() ?? new RoomObjects();
+            var roomsToDelete = CsvMethods.CheckRoomsForDeletion(file, currentRooms);
+            var roomsToCreate = CsvMethods.CheckRoomsForCreation(file, currentRooms);
+            var newRooms = CsvMethods.ConvertArrayToRooms(file);
 
             var folderRoot = DataAdapter.ContainerItems.FirstOrDefault(x => x.AlternateId == "HotSOS");
             if (folderRoot == null)
@@ -77,22 +77,22 @@ namespace BRARETIA.HotSOSConnector
                 DataAdapter.AddAlarmItem("OfflineAlarm", "HotSosConnectionFailure", "Too Long between Hotsos communications", null, Ews.Common.AlarmTransitionModel.ActiveErrorFaultlLtoH, folderRoot);
 
             }
-            var hotSos = DataAdapter.ContainerItems.FirstOrDefault(x => x.AlternateId == folderRoot.AlternateId + "/Hotel");
-            if (hotSos == null)
+            var folderHotel = DataAdapter.ContainerItems.FirstOrDefault(x => x.AlternateId == folderRoot.AlternateId + "/Hotel");
+            if (folderHotel == null)
             {
-                hotSos = DataAdapter.AddContainerItem(folderRoot.AlternateId + "/Hotel", "Hotel", "Hotel", EwsContainerTypeEnum.Container, folderRoot);
+                folderHotel = DataAdapter.AddContainerItem(folderRoot.AlternateId + "/Hotel", "Hotel", "Hotel", EwsContainerTypeEnum.Container, folderRoot);
             }
 
-            foreach (var room in rCreate.Room)
+            foreach (var room in roomsToCreate.Room)
             {
-                CreateRoom(DataAdapter, hotSos, room.Name);
+                CreateRoom(DataAdapter, folderHotel, room.Name);
             }
-            foreach (var room in rDonotCreate.Room)
+            foreach (var room in roomsToDelete.Room)
             {
-                DataAdapter.DeleteContainerItem(hotSos.AlternateId + "/" + room.Name);
+                DataAdapter.DeleteContainerItem(folderHotel.AlternateId + "/" + room.Name);
             }
 
-            SaveRoomObjects(nRoomObjects);
+            SaveRoomObjects(newRooms);
             return prompts;
         }
 
@@ -104,29 +104,29 @@ namespace BRARETIA.HotSOSConnector
 
         #region Private Methods
 
-        public static void CreateRoom(EwsServerDataAdapter adapter, EwsContainerItem Bfolder,string idName)
+        public static void CreateRoom(EwsServerDataAdapter adapter, EwsContainerItem folderHotel,string idName)
         {
-            var folder = adapter.AddContainerItem(Bfolder.AlternateId + "/" + idName, idName, idName, EwsContainerTypeEnum.Container, Bfolder);
+            var folder = adapter.AddContainerItem(folderHotel.AlternateId + "/" + idName, idName, idName, EwsContainerTypeEnum.Container, folderHotel);
 
             var valExtUrl = adapter.AddValueItem(folder.AlternateId + "/ExternalAppUrl", "External App Url", "External App Url",
                 EwsValueTypeEnum.StringValue, EwsValueWriteableEnum.ReadOnly, EwsValueForceableEnum.Free, 
                 EwsValueStateEnum.None , "", folder, null);
             adapter.ModifyValueItemValue(valExtUrl, "", null);
 
-            var valGirir = adapter.AddValueItem(folder.AlternateId + "/GuestInRoom", "Guest In Room", "Guest checked into Room", 
+            var valGuestInRoom = adapter.AddValueItem(folder.AlternateId + "/GuestInRoom", "Guest In Room", "Guest checked into Room", 
                 EwsValueTypeEnum.BooleanValue, EwsValueWriteableEnum.PointCanBeWritten, EwsValueForceableEnum.Free, EwsValueStateEnum.None, 
                 "", folder, null);
-            adapter.ModifyValueItemValue(valGirir, false, null);
+            adapter.ModifyValueItemValue(valGuestInRoom, false, null);
 
             var valDND = adapter.AddValueItem(folder.AlternateId + "/DND", "DND", "Do Not Disturb Flag",
                 EwsValueTypeEnum.BooleanValue, EwsValueWriteableEnum.PointCanBeWritten, 
                 EwsValueForceableEnum.Free, EwsValueStateEnum.None, "", folder, null);
             adapter.ModifyValueItemValue(valDND, false, null);
 
-            var valMurr = adapter.AddValueItem(folder.AlternateId + "/MakeUpRoom", "Make Up Room", "Make Up Room Flag", 
+            var valMakeUpRoom = adapter.AddValueItem(folder.AlternateId + "/MakeUpRoom", "Make Up Room", "Make Up Room Flag", 
                 EwsValueTypeEnum.BooleanValue, EwsValueWriteableEnum.PointCanBeWritten, EwsValueForceableEnum.Free, EwsValueStateEnum.None, 
                 "", folder, null);
-            adapter.ModifyValueItemValue(valMurr, false, null);
+            adapter.ModifyValueItemValue(valMakeUpRoom, false, null);
 
             var valOccupied = adapter.AddValueItem(folder.AlternateId + "/Occupied", "Occupied Room", "Occupied Room",
                 EwsValueTypeEnum.BooleanValue, EwsValueWriteableEnum.ReadOnly, 
@@ -166,10 +166,10 @@ namespace BRARETIA.HotSOSConnector
             adapter.ModifyValueItemValue(valTypeId, EwsValueStateEnum.None);
 
 
-            var valSerMst = adapter.AddValueItem(folderService.AlternateId + "/ServiceOrderRequest", "Service Order Request","Service Order Request", 
+            var valServiceOrderRequest = adapter.AddValueItem(folderService.AlternateId + "/ServiceOrderRequest", "Service Order Request","Service Order Request", 
                 EwsValueTypeEnum.Int32Value, EwsValueWriteableEnum.PointCanBeWritten, 
                 EwsValueForceableEnum.Free, EwsValueStateEnum.None,"", folderService, null);
-            adapter.ModifyValueItemValue(valSerMst, EwsValueStateEnum.None);
+            adapter.ModifyValueItemValue(valServiceOrderRequest, EwsValueStateEnum.None);
 
 
         }
