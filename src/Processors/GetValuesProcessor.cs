@@ -74,19 +74,19 @@ namespace BRARETIA.HotSOSConnector.Processors
             client.ClientCredentials.UserName.UserName = credentials.User;
             client.ClientCredentials.UserName.Password = credentials.Password;
 
-            foreach (var Room in roomObjects.Room)
+            foreach (var storedRoom in roomObjects.Room)
             {
                 Room room = new Room();
                 try
                 {
-                    room.ID = Room.RoomID;
+                    room.ID = storedRoom.RoomID;
                     room = client.get(room) as Room;
                 }
                 catch (Exception ex)
                 {
                     var promptInfo = new Prompt
                     {
-                        Message = "Could not retrieve values for room " + Room.Name +  " " + ex.InnerException?.ToString(),
+                        Message = "Could not retrieve values for room " + storedRoom.Name +  " " + ex.InnerException?.ToString(),
                         Severity = PromptSeverity.MayContinue
                     };
                     prompts.Add(promptInfo);
@@ -105,7 +105,7 @@ namespace BRARETIA.HotSOSConnector.Processors
                     }
                     continue;
                 }
-                UpdateRoom(DataAdapter, folderHotel, room, Room);
+                UpdateRoom(DataAdapter, folderHotel, room, storedRoom);
             }
             SetAlarm(DataAdapter, false);
             client.Close();
@@ -137,51 +137,51 @@ namespace BRARETIA.HotSOSConnector.Processors
                 
 
         }
-        public static void UpdateRoom(EwsServerDataAdapter DataAdapter, EwsContainerItem folderRootHotel, Room obj, Objects.RoomPV Room)
+        public static void UpdateRoom(EwsServerDataAdapter DataAdapter, EwsContainerItem folderRootHotel, Room room, Objects.RoomPV storedRoom)
         {
-            var folderRoomHotel = DataAdapter.ContainerItems.FirstOrDefault(x => x.AlternateId == folderRootHotel.AlternateId + "/" + Room.Name);
+            var folderRoomHotel = DataAdapter.ContainerItems.FirstOrDefault(x => x.AlternateId == folderRootHotel.AlternateId + "/" + storedRoom.Name);
 
             if (folderRoomHotel != null)
             {
                 var valueExternalAppUrl = DataAdapter.ValueItems.FirstOrDefault(x => x.AlternateId == folderRoomHotel.AlternateId + "/ExternalAppUrl");
-                if (obj.URL != null)
+                if (room.URL != null)
                 {
-                    DataAdapter.ModifyValueItemValue(valueExternalAppUrl, obj.URL);
+                    DataAdapter.ModifyValueItemValue(valueExternalAppUrl, room.URL);
                 }
                 var valueGuestInRoom = DataAdapter.ValueItems.FirstOrDefault(x => x.AlternateId == folderRoomHotel.AlternateId + "/GuestInRoom");
-                if (obj.GuestInRoom != null)
+                if (room.GuestInRoom != null)
                 {
-                    DataAdapter.ModifyValueItemValue(valueGuestInRoom, obj.GuestInRoom);
+                    DataAdapter.ModifyValueItemValue(valueGuestInRoom, room.GuestInRoom);
                 }
                 var valueDND = DataAdapter.ValueItems.FirstOrDefault(x => x.AlternateId == folderRoomHotel.AlternateId + "/DND");
-                if (obj.DND != null)
+                if (room.DND != null)
                 {
-                    DataAdapter.ModifyValueItemValue(valueDND, obj.DND);
+                    DataAdapter.ModifyValueItemValue(valueDND, room.DND);
                 }
                 var valueMakeUpRoom = DataAdapter.ValueItems.FirstOrDefault(x => x.AlternateId == folderRoomHotel.AlternateId + "/MakeUpRoom");
-                if (obj.MakeUp != null)
+                if (room.MakeUp != null)
                 {
-                    DataAdapter.ModifyValueItemValue(valueMakeUpRoom, obj.MakeUp);
+                    DataAdapter.ModifyValueItemValue(valueMakeUpRoom, room.MakeUp);
                 }
                 var valueOccupied = DataAdapter.ValueItems.FirstOrDefault(x => x.AlternateId == folderRoomHotel.AlternateId + "/Occupied");
-                if (obj.Occupied != null)
+                if (room.Occupied != null)
                 {
-                    DataAdapter.ModifyValueItemValue(valueOccupied, obj.Occupied);
+                    DataAdapter.ModifyValueItemValue(valueOccupied, room.Occupied);
                 }
                 var valueRoomID = DataAdapter.ValueItems.FirstOrDefault(x => x.AlternateId == folderRoomHotel.AlternateId + "/RoomID");
-                if (obj.ID != null)
+                if (room.ID != null)
                 {
-                    DataAdapter.ModifyValueItemValue(valueRoomID, obj.ID);
+                    DataAdapter.ModifyValueItemValue(valueRoomID, room.ID);
                 }
                 var valueServiceStatus = DataAdapter.ValueItems.FirstOrDefault(x => x.AlternateId == folderRoomHotel.AlternateId + "/ServiceStatus");
-                if (obj.ServiceStatus != null)
+                if (room.ServiceStatus != null)
                 {
-                    DataAdapter.ModifyValueItemValue(valueServiceStatus, obj.ServiceStatus.ToString());
+                    DataAdapter.ModifyValueItemValue(valueServiceStatus, room.ServiceStatus.ToString());
                 }
                 var valueStatus = DataAdapter.ValueItems.FirstOrDefault(x => x.AlternateId == folderRoomHotel.AlternateId + "/Status");
-                if (obj.Status != null)
+                if (room.Status != null)
                 {
-                    DataAdapter.ModifyValueItemValue(valueStatus, obj.Status.ToString());
+                    DataAdapter.ModifyValueItemValue(valueStatus, room.Status.ToString());
                 }
                
             }
