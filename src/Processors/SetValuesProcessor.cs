@@ -76,28 +76,28 @@ namespace BRARETIA.HotSOSConnector.Processors {
             // With no stored list the loop does nothing, and an empty list is saved at the end.
             var roomList = GetRoomObjects() ?? new RoomObjects();
 
-            foreach (var tRoom in roomList.Room)
+            foreach (var storedRoom in roomList.Room)
             {
                 // A room takes part in the state send when any of its three pending strings is
                 // set.
-                if (!string.IsNullOrEmpty(tRoom.DND) || !string.IsNullOrEmpty(tRoom.GIR) || !string.IsNullOrEmpty(tRoom.MUR))
+                if (!string.IsNullOrEmpty(storedRoom.DND) || !string.IsNullOrEmpty(storedRoom.GIR) || !string.IsNullOrEmpty(storedRoom.MUR))
                 {
                     var roomObj = new Room();
 
                     try
                     {
-                        roomObj.ID = tRoom.RoomID;
+                        roomObj.ID = storedRoom.RoomID;
                         // Only "0" and "1" are mapped: each mapped flag is set and its pending
                         // string cleared, while any other text leaves the flag unset and the
                         // string pending. Example: DND "1", GIR "", MUR "0" sends the ID with DND
                         // true and MakeUp false, and GuestInRoom stays unset. The strings are
                         // cleared before the send, so they stay cleared even when the send throws.
-                        if (tRoom.DND == "0") { roomObj.DND = false; tRoom.DND = ""; }
-                        if (tRoom.DND == "1") { roomObj.DND = true; tRoom.DND = ""; }
-                        if (tRoom.GIR == "0") { roomObj.GuestInRoom = false; tRoom.GIR = ""; }
-                        if (tRoom.GIR == "1") { roomObj.GuestInRoom = true; tRoom.GIR = ""; }
-                        if (tRoom.MUR == "0") { tRoom.MUR = ""; roomObj.MakeUp = false; }
-                        if (tRoom.MUR == "1") { roomObj.MakeUp = true; tRoom.MUR = ""; }
+                        if (storedRoom.DND == "0") { roomObj.DND = false; storedRoom.DND = ""; }
+                        if (storedRoom.DND == "1") { roomObj.DND = true; storedRoom.DND = ""; }
+                        if (storedRoom.GIR == "0") { roomObj.GuestInRoom = false; storedRoom.GIR = ""; }
+                        if (storedRoom.GIR == "1") { roomObj.GuestInRoom = true; storedRoom.GIR = ""; }
+                        if (storedRoom.MUR == "0") { storedRoom.MUR = ""; roomObj.MakeUp = false; }
+                        if (storedRoom.MUR == "1") { roomObj.MakeUp = true; storedRoom.MUR = ""; }
                         roomObj = client.send(roomObj) as Room;
                         try
                         {
@@ -114,8 +114,8 @@ namespace BRARETIA.HotSOSConnector.Processors {
                     }
                     catch (Exception e)
                     {
-                        var testPrompt2 = new Prompt { Message = "Could not set values for room " + tRoom.Name, Severity = PromptSeverity.Error };
-                        prompts.Add(testPrompt2);
+                        var promptSendError = new Prompt { Message = "Could not set values for room " + storedRoom.Name, Severity = PromptSeverity.Error };
+                        prompts.Add(promptSendError);
                         Logger.LogError(LogCategory.Processor, e);
                         // A failed state send also skips this room's service order step.
                         continue;
@@ -123,21 +123,21 @@ namespace BRARETIA.HotSOSConnector.Processors {
                 }
                 // Both strings must be set; ServiceType becomes the issue ID, while ServiceAction
                 // only triggers the request and is not sent.
-                if (!string.IsNullOrEmpty(tRoom.ServiceAction) && !string.IsNullOrEmpty(tRoom.ServiceType))
+                if (!string.IsNullOrEmpty(storedRoom.ServiceAction) && !string.IsNullOrEmpty(storedRoom.ServiceType))
                 {
                     try
                     {
                         var serviceOrder = new ServiceOrder
                         {
-                            Issue = new Issue { ID = tRoom.ServiceType },
-                            Location = new Room { ID = tRoom.RoomID },
+                            Issue = new Issue { ID = storedRoom.ServiceType },
+                            Location = new Room { ID = storedRoom.RoomID },
                             AssignedTo = new User { ID = HotSosUserID }
                         };
                         // The pending strings are cleared only after a successful send, so a
                         // failed send keeps them for the next run.
                         serviceOrder = client.send(serviceOrder) as ServiceOrder;
-                        tRoom.ServiceAction = "";
-                        tRoom.ServiceType = "";
+                        storedRoom.ServiceAction = "";
+                        storedRoom.ServiceType = "";
                         // Results go into value items found by alternate id paths: the root, then
                         // root/Hotel, then root/Hotel/<room name>, then its ServiceOrder folder.
                         // For room "101" the user ID lands at
@@ -145,8 +145,8 @@ namespace BRARETIA.HotSOSConnector.Processors {
                         var folderRoot = DataAdapter.ContainerItems.FirstOrDefault(x => x.AlternateId == "HotSOS");
                         if (folderRoot == null)
                         {
-                            var testPrompt2 = new Prompt { Message = "Server Not setup, please run setup processor ", Severity = PromptSeverity.Warning };
-                            prompts.Add(testPrompt2);
+                            var promptNotSetup = new Prompt { Message = "Server Not setup, please run setup processor ", Severity = PromptSeverity.Warning };
+                            prompts.Add(promptNotSetup);
                             // Returning here skips the remaining rooms; the cleared strings are saved first.
                             SaveRoomObjects(roomList);
                             client.Close();
@@ -154,23 +154,23 @@ namespace BRARETIA.HotSOSConnector.Processors {
                         }
                         //folder for hotels
                         var folderRootHotel = DataAdapter.ContainerItems.FirstOrDefault(x => x.AlternateId == folderRoot.AlternateId + "/" + "Hotel");
-                        //folder for this hotel
-                        var folderRoomHotel = DataAdapter.ContainerItems.FirstOrDefault(x => x.AlternateId == folderRootHotel.AlternateId + "/" + tRoom.Name);
+                        //folder for this room
+                        var folderRoomHotel = DataAdapter.ContainerItems.FirstOrDefault(x => x.AlternateId == folderRootHotel.AlternateId + "/" + storedRoom.Name);
                         if (folderRoomHotel != null)
                         {
                             var serviceOrderfolder = DataAdapter.ContainerItems.FirstOrDefault(x => x.AlternateId == folderRoomHotel.AlternateId + "/" + "ServiceOrder");
-                            var item2 = DataAdapter.ValueItems.FirstOrDefault(x => x.AlternateId == serviceOrderfolder.AlternateId + "/" + "UserId");
+                            var valueUserId = DataAdapter.ValueItems.FirstOrDefault(x => x.AlternateId == serviceOrderfolder.AlternateId + "/" + "UserId");
                             // The returned IDs are strings and are stored as integers, so "42"
                             // becomes 42; the order ID replaces the ServiceOrderRequest value that
                             // triggered the request.
                             if (serviceOrder.AssignedTo.ID != null)
                             {
-                                DataAdapter.ModifyValueItemValue(item2, Convert.ToInt32(serviceOrder.AssignedTo.ID));
+                                DataAdapter.ModifyValueItemValue(valueUserId, Convert.ToInt32(serviceOrder.AssignedTo.ID));
                             }
-                            var item1 = DataAdapter.ValueItems.FirstOrDefault(x => x.AlternateId == serviceOrderfolder.AlternateId + "/" + "ServiceOrderRequest");
+                            var valueServiceOrderRequest = DataAdapter.ValueItems.FirstOrDefault(x => x.AlternateId == serviceOrderfolder.AlternateId + "/" + "ServiceOrderRequest");
                             if (serviceOrder.ID != null)
                             {
-                                DataAdapter.ModifyValueItemValue(item1, Convert.ToInt32(serviceOrder.ID));
+                                DataAdapter.ModifyValueItemValue(valueServiceOrderRequest, Convert.ToInt32(serviceOrder.ID));
                             }
                         }
                     }
@@ -179,32 +179,32 @@ namespace BRARETIA.HotSOSConnector.Processors {
                         // The list is saved before reporting, which keeps the cleared state
                         // strings and this room's still-pending service order strings.
                         SaveRoomObjects(roomList);
-                        var testPrompt2 = new Prompt { Message = "Could not set values for room " + e.Message, Severity = PromptSeverity.Error };
-                        prompts.Add(testPrompt2);
+                        var promptSendError = new Prompt { Message = "Could not set values for room " + e.Message, Severity = PromptSeverity.Error };
+                        prompts.Add(promptSendError);
                         Logger.LogError(LogCategory.Processor, e);
                         // A duplicate rejection is recognised by matching the exception message
                         // text; the room's ServiceOrderRequest value is then set to -2 to mark it.
                         if (e.Message.Contains("Too many duplicates of this service order"))
                         {
-                            var testPrompt = new Prompt { Message = "Tried to send duplicate service order for room", Severity = PromptSeverity.Warning };
-                            prompts.Add(testPrompt);
+                            var promptDuplicate = new Prompt { Message = "Tried to send duplicate service order for room", Severity = PromptSeverity.Warning };
+                            prompts.Add(promptDuplicate);
                             var folderRoot = DataAdapter.ContainerItems.FirstOrDefault(x => x.AlternateId == "HotSOS");
                             if (folderRoot == null)
                             {
-                                var testPrompt3 = new Prompt { Message = "Server Not setup, please run setup processor ", Severity = PromptSeverity.Warning };
-                                prompts.Add(testPrompt3);
+                                var promptNotSetup = new Prompt { Message = "Server Not setup, please run setup processor ", Severity = PromptSeverity.Warning };
+                                prompts.Add(promptNotSetup);
                                 client.Abort();
                                 return prompts;
                             }
                             //folder for hotels
                             var folderRootHotel = DataAdapter.ContainerItems.FirstOrDefault(x => x.AlternateId == folderRoot.AlternateId + "/" + "Hotel");
-                            //folder for this hotel
-                            var folderRoomHotel = DataAdapter.ContainerItems.FirstOrDefault(x => x.AlternateId == folderRootHotel.AlternateId + "/" + tRoom.Name);
+                            //folder for this room
+                            var folderRoomHotel = DataAdapter.ContainerItems.FirstOrDefault(x => x.AlternateId == folderRootHotel.AlternateId + "/" + storedRoom.Name);
                             if (folderRoomHotel != null)
                             {
                                 var serviceOrderfolder = DataAdapter.ContainerItems.FirstOrDefault(x => x.AlternateId == folderRoomHotel.AlternateId + "/" + "ServiceOrder");
-                                var item1 = DataAdapter.ValueItems.FirstOrDefault(x => x.AlternateId == serviceOrderfolder.AlternateId + "/" + "ServiceOrderRequest");
-                                DataAdapter.ModifyValueItemValue(item1, -2);
+                                var valueServiceOrderRequest = DataAdapter.ValueItems.FirstOrDefault(x => x.AlternateId == serviceOrderfolder.AlternateId + "/" + "ServiceOrderRequest");
+                                DataAdapter.ModifyValueItemValue(valueServiceOrderRequest, -2);
                             }
                         }
                         continue;
