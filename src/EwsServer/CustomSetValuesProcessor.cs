@@ -25,7 +25,7 @@ namespace BRARETIA.HotSOSConnector.EwsServer
             var curValue = DataAdapter.ValueItems.FirstOrDefault(x => x.AlternateId == item.Id);
             var valueParent = DataAdapter.ContainerItems.FirstOrDefault(x => x.AlternateId == curValue.Parent.AlternateId);
             var roomParent = DataAdapter.ContainerItems.FirstOrDefault(x => x.AlternateId == valueParent.Parent.AlternateId);
-            var roomValue = "";
+            var roomName = "";
             // DND, Make Up Room and Guest In Room sit directly in a room container, so their
             // parent names the room. Type Id and Service Order Request sit one level deeper, so
             // their grandparent names the room. Any other item goes straight to the base
@@ -35,11 +35,11 @@ namespace BRARETIA.HotSOSConnector.EwsServer
                 case "DND":
                 case "Make Up Room":
                 case "Guest In Room":
-                    roomValue = valueParent.Name;
+                    roomName = valueParent.Name;
                     break;
                 case "Type Id":
                 case "Service Order Request":
-                    roomValue = roomParent.Name;
+                    roomName = roomParent.Name;
                     break;
                 default:
                     return base.SetValue(item);
@@ -52,7 +52,7 @@ namespace BRARETIA.HotSOSConnector.EwsServer
             // text, and SetValuesProcessor later maps only the texts "0" and "1" to flags.
             foreach (var room in curRooms.Room)
             {
-                if (room.Name != roomValue) continue;
+                if (room.Name != roomName) continue;
                 switch (curValue.Name)
                 {
                     case "DND":
@@ -75,8 +75,7 @@ namespace BRARETIA.HotSOSConnector.EwsServer
                 }
                 
             }
-            var newRooms = curRooms.ToJSON();
-            settings.Value = newRooms;
+            settings.Value = curRooms.ToJSON();
             // The setting is saved before the base write applies the value to the item itself.
             ProcessorValueSource.Save();
             return base.SetValue(item);
