@@ -56,10 +56,10 @@ namespace BRARETIA.HotSOSConnector.Methods
                 // fields, such as a blank line, is skipped here and in the two checks below.
                 if (roomsArray[i].Length > 2)
                 {
-                    var tRoom = new RoomPV();
-                    tRoom.RoomID = roomsArray[i][0];
-                    tRoom.Name = roomsArray[i][1];
-                    roomList.Room.Add(tRoom);
+                    var room = new RoomPV();
+                    room.RoomID = roomsArray[i][0];
+                    room.Name = roomsArray[i][1];
+                    roomList.Room.Add(room);
                 }
             }
             return roomList;
@@ -67,12 +67,12 @@ namespace BRARETIA.HotSOSConnector.Methods
         public static RoomObjects CheckRoomsForDeletion(string[][] roomsArray, RoomObjects currentRooms)
         {
             var deleteRooms = new RoomObjects();
-            foreach (var tRoom in currentRooms.Room)
+            foreach (var currentRoom in currentRooms.Room)
             {
                 var exists = false;
                 for (var i = 0; i < roomsArray.Length; i++)
                 {
-                    if (roomsArray[i].Length > 2 && roomsArray[i][0] == tRoom.RoomID)
+                    if (roomsArray[i].Length > 2 && roomsArray[i][0] == currentRoom.RoomID)
                     {
                         exists = true;
                     }
@@ -81,7 +81,7 @@ namespace BRARETIA.HotSOSConnector.Methods
                 // their id and name.
                 if (!exists)
                 {
-                    var deleteRoom = new RoomPV { RoomID = tRoom.RoomID, Name = tRoom.Name };
+                    var deleteRoom = new RoomPV { RoomID = currentRoom.RoomID, Name = currentRoom.Name };
                     deleteRooms.Room.Add(deleteRoom);
                 }
             }
@@ -96,9 +96,9 @@ namespace BRARETIA.HotSOSConnector.Methods
                 {
                     var roomId = roomsArray[i][0];
                     var exists = false;
-                    foreach (var tRoom in currentRooms.Room)
+                    foreach (var currentRoom in currentRooms.Room)
                     {
-                        if (tRoom.RoomID == roomId)
+                        if (currentRoom.RoomID == roomId)
                         {
                             exists = true;
                         }
