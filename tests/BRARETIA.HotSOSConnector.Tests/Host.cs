@@ -5,6 +5,7 @@ using System.Linq;
 using System.Text.Json;
 using BRARETIA.HotSOSConnector;
 using BRARETIA.HotSOSConnector.Objects;
+using BRARETIA.HotSOSConnector.Processors;
 using Ews.Server.Contract;
 using Mongoose.Common;
 using Mongoose.Ews.Server.Data;
@@ -43,6 +44,10 @@ namespace BRARETIA.HotSOSConnector.Tests
                 SoapApiUrl = soapUrl, SoapApiUser = user, SoapApiPassword = password, HotSosIssueUserId = "7"
             }.Execute();
         }
+
+        protected IList<Prompt> SetValues() => new SetValuesProcessor { ServerName = Server, EwsAddress = "x", HotSosUserID = "7" }.Execute();
+
+        protected IList<Prompt> GetValues() => new GetValuesProcessor { ServerName = Server, EwsAddress = "x" }.Execute();
 
         protected EwsServerDataAdapter Connect() => EwsServerDataAdapter.ConnectExisting(Server, "admin", "Admin!23");
 

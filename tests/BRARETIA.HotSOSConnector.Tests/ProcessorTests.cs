@@ -1,7 +1,6 @@
 using System.Linq;
 using BRARETIA.HotSOSConnector.EwsServer;
 using BRARETIA.HotSOSConnector.Objects;
-using BRARETIA.HotSOSConnector.Processors;
 using Mongoose.Common;
 using Mongoose.Ews.Server.Data;
 using Xunit;
@@ -92,8 +91,8 @@ namespace BRARETIA.HotSOSConnector.Tests
         [Fact]
         public void GetAndSetValuesWithNoDataServerCannotConnect()
         {
-            var get = new GetValuesProcessor { ServerName = Server, EwsAddress = "x" }.Execute();
-            var set = new SetValuesProcessor { ServerName = Server, EwsAddress = "x", HotSosUserID = "7" }.Execute();
+            var get = GetValues();
+            var set = SetValues();
 
             foreach (var prompt in get.Concat(set))
                 Assert.Equal(("Failed to connect to a valid EwsServerDataAdapter.", PromptSeverity.MayNotContinue), (prompt.Message, prompt.Severity));

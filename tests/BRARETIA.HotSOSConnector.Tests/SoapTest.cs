@@ -7,7 +7,6 @@ using System.Net.Sockets;
 using System.ServiceModel;
 using System.Threading;
 using BRARETIA.HotSOSConnector.HotSosSoapService;
-using BRARETIA.HotSOSConnector.Processors;
 using Mongoose.Common;
 
 namespace BRARETIA.HotSOSConnector.Tests
@@ -53,10 +52,6 @@ namespace BRARETIA.HotSOSConnector.Tests
         }
 
         protected IList<Prompt> SetupRooms(params string[] rows) => Setup(Csv(rows), Url);
-
-        protected IList<Prompt> SetValues() => new SetValuesProcessor { ServerName = Server, EwsAddress = "x", HotSosUserID = "7" }.Execute();
-
-        protected IList<Prompt> GetValues() => new GetValuesProcessor { ServerName = Server, EwsAddress = "x" }.Execute();
 
         /// <summary>The stand-in's state of a room, read through the project's own client.</summary>
         protected Room ServiceRoom(string id)
